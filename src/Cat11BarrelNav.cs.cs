@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves from the main view (0) to the barrel view (1).
+/// </summary>
+public class Cat11BarrelNav : MonoBehaviour {
+	
+	private bool playedOnce;
+	public GameObject PathObject;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	void OnMouseDown() {
+		if (Back.instance.transition == false & Back.instance.scene == 0) {
+			if (playedOnce == false) {
+				PathObject.SendMessage("Play");
+				Back.instance.scene = 1;
+				playedOnce = true;
+				Cat11BackController.instance.BarrelNav1.SetActive(false);
+			} else if (playedOnce == true) {
+				PathObject.SendMessage("Reverse");
+				PathObject.SendMessage("Play");
+				Back.instance.scene = 1;
+				Cat11BackController.instance.BarrelNav1.SetActive(false);
+			}
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// From the overview moves the camera to the wine view (scene 1); same play and reverse pattern as
+/// the barrel nav.
+/// </summary>
+public class Cat13WineNav : MonoBehaviour {
+
+	private bool playedOnce;
+	
+	public GameObject PathObject;
+
+	// Use this for initialization
+	void Awake () {
+		
+	}
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	void OnMouseDown () {
+		if (!Back.instance.transition && Back.instance.scene == 0){
+			if(!playedOnce){
+				PathObject.SendMessage("Play");
+				Back.instance.scene = 1;
+				playedOnce = true;
+				Cat13BackController.instance.WineNav1.SetActive(false);
+				
+			} else if (playedOnce){
+				PathObject.SendMessage("Reverse");
+				PathObject.SendMessage("Play");		
+				Back.instance.scene = 1;
+				Cat13BackController.instance.WineNav1.SetActive(false);
+				
+			}
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the path to the right door and then leaves for catacombs17.
+/// </summary>
+public class Cat15RightDoorNav : MonoBehaviour {
+	
+	bool playedOnce;
+	
+	public GameObject PathObject;
+	
+	void Awake () {
+		
+	}
+	
+	void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+	
+	void OnMouseDown () {
+		
+		if(Back.instance.transition == false && Back.instance.scene == 0) {
+			
+			
+			// The fade starts 0.5 seconds later so part of the camera move is seen first.
+			PathObject.SendMessage("Play");
+			
+			// Start timer to fade into next room
+			Invoke("ChangeScene", 0.5f);
+			
+		}
+	}
+	
+	/// <summary>
+	/// Resets scene to 0 so the next room starts in its overview.
+	/// </summary>
+	void ChangeScene() {
+		
+		// Update our scene position
+		Back.instance.scene = 0;
+		
+		// Fade into next scene
+		FadeScreen.instance.fadeLevel = "catacombs17";
+		FadeScreen.instance.StartFade();
+		
+	}
+}
