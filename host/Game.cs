@@ -125,7 +125,7 @@ public static class Game
 	{
 		building = true;
 		List<Component> made = kept.Select(name => Make(Type(name))).ToList();
-		Inventory inventory = Inventory.instance ?? (Inventory)made[2];
+		Inventory inventory = (Inventory)made[2];
 		foreach (Type select in scripts.Where(t => t.Name.StartsWith("Select", StringComparison.Ordinal)))
 		{
 			// The bar starts empty: Inventory shows the icons of the items held.
