@@ -35,6 +35,37 @@ public class Back : MonoBehaviour
     {
     }
 
+    // The back button: the current room's controller leaves the view held in scene. Room 9 has no
+    // back controller.
+    private void OnPress(bool isPressed)
+    {
+        if (isPressed && !transition)
+        {
+            Inventory.instance.backSound.Play();
+            sceneBack = scene;
+            switch (room)
+            {
+                case 1: Cat1BackController.instance.GoBack(); break;
+                case 2: Cat2BackController.instance.GoBack(); break;
+                case 3: Cat3BackController.instance.GoBack(); break;
+                case 4: Cat4BackController.instance.GoBack(); break;
+                case 5: Cat5BackController.instance.GoBack(); break;
+                case 6: Cat6BackController.instance.GoBack(); break;
+                case 7: Cat7BackController.instance.GoBack(); break;
+                case 72: Cat7_2BackController.instance.GoBack(); break;
+                case 8: Cat8BackController.instance.GoBack(); break;
+                case 10: Cat10BackController.instance.GoBack(); break;
+                case 11: Cat11BackController.instance.GoBack(); break;
+                case 12: Cat12BackController.instance.GoBack(); break;
+                case 13: Cat13BackController.instance.GoBack(); break;
+                case 14: Cat14BackController.instance.GoBack(); break;
+                case 15: Cat15BackController.instance.GoBack(); break;
+                case 16: Cat16BackController.instance.GoBack(); break;
+                case 17: Cat17BackController.instance.GoBack(); break;
+            }
+        }
+    }
+
     private void LoadRoom()
     {
         // Loading is skipped when no room has been saved yet.

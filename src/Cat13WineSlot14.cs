@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Click handler for wine-rack slot 14. It does the same job as slot 13, but its guard is laid out
-/// differently.
+/// Click handler for wine-rack slot 14. It does the same job as slot 13.
 /// </summary>
 public class Cat13WineSlot14 : MonoBehaviour {
 
@@ -28,15 +27,13 @@ public class Cat13WineSlot14 : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
-		// Unlike slot 13, the unlocked flag is not part of this outer guard. That means taking a
-		// bottle back out of this slot still works after the rack has opened.
-		if(Back.instance.transition != true && Back.instance.scene == 1){
+		// As in slot 13, clicks are ignored during a transition, outside scene 1, and once the rack
+		// is unlocked.
+		if(Back.instance.transition != true && Back.instance.scene == 1 && Globals.instance.cat13WineRackUnlocked == false){
 			if(Globals.instance.cat13WineSlot14filled == false){
 				//FILL SLOT
 				if(Inventory.instance.bottles1Selected == true){
 					Cat13BackController.instance.GetComponent<AudioSource>().Play();
-					// The unlocked flag is tested only in the last-bottle branch. When two or more
-					// bottles are held, a bottle can still be placed here after unlock.
 					if(Inventory.instance.bottlesNumber == 1 && Globals.instance.cat13WineRackUnlocked == false){
 						Inventory.instance.bottlesNumber = 0;
 						ES2.Save(Inventory.instance.bottlesNumber,"catacombssave.sav?tag=bottlesNumber");

@@ -363,7 +363,7 @@ public class OptionsResetYes : MonoBehaviour {
 		ES2.Save(Globals.instance.cat12RopeUsedOnBarrel,"catacombssave.sav"+ "?tag=" + "cat12RopeUsedOnBarrel");
 		Globals.instance.cat12GlassShardUsed = false;		
 		ES2.Save(Globals.instance.cat12GlassShardUsed,"catacombssave.sav"+ "?tag=" + "cat12GlassShardUsed");
-		Globals.instance.cat12TombDoorDestroyed = true;		
+		Globals.instance.cat12TombDoorDestroyed = false;		
 		ES2.Save(Globals.instance.cat12TombDoorDestroyed,"catacombssave.sav"+ "?tag=" + "cat12TombDoorDestroyed");
 		Globals.instance.cat12RockPushedinWell = false;		
 		ES2.Save(Globals.instance.cat12RockPushedinWell,"catacombssave.sav"+ "?tag=" + "cat12RockPushedinWell");

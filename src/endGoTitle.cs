@@ -362,7 +362,7 @@ public class endGoTitle : MonoBehaviour {
 			Globals.instance.cat12GlassShardUsed = false;
 			ES2.Save(Globals.instance.cat12GlassShardUsed, "catacombssave.sav?tag=cat12GlassShardUsed");
 			
-			Globals.instance.cat12TombDoorDestroyed = true;
+			Globals.instance.cat12TombDoorDestroyed = false;
 			ES2.Save(Globals.instance.cat12TombDoorDestroyed, "catacombssave.sav?tag=cat12TombDoorDestroyed");
 			
 			Globals.instance.cat12RockPushedinWell = false;
@@ -545,6 +545,9 @@ public class endGoTitle : MonoBehaviour {
 			// Room 0 is the room value a new game starts in.
 			Back.instance.room = 0;
 			ES2.Save(Back.instance.room, "catacombssave.sav?tag=room");			
+			
+			Inventory.instance.gameInventory.Clear ();
+			ES2.Save(Inventory.instance.gameInventory, "catacombssave.sav?tag=gameInventory");
 			
 			// -1 is the new-game value for every inventory position field, meaning the item is
 			// held in no slot.
