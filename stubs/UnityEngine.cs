@@ -248,7 +248,6 @@ namespace UnityEngine
 	{
 		public static float time;
 		public static float deltaTime;
-		public static float timeScale = 1f;
 	}
 
 	public class Object
@@ -320,8 +319,6 @@ namespace UnityEngine
 		public Transform transform => GetComponent<Transform>();
 
 		public bool activeSelf => active;
-
-		public bool activeInHierarchy => active && !destroyed;
 
 		public void SetActive(bool value)
 		{
