@@ -140,6 +140,7 @@ public class OptionsResetYes : MonoBehaviour {
 		// repeated on every line, so a different spelling in one line writes that value to a
 		// separate file.
 		ES2.Save(Inventory.instance.gameInventory, "catacombssave.sav" + "?tag=" + "gameInventory");
+		Inventory.instance.InventoryCheck ();
 		Globals.instance.skeletonHeadPlaced = false;	
 		ES2.Save(Globals.instance.skeletonHeadPlaced,"catacombssave.sav"+ "?tag=" + "skeletonHeadPlaced");
 		Globals.instance.cat1WoodBurnt = false;		

@@ -548,6 +548,7 @@ public class endGoTitle : MonoBehaviour {
 			
 			Inventory.instance.gameInventory.Clear ();
 			ES2.Save(Inventory.instance.gameInventory, "catacombssave.sav?tag=gameInventory");
+			Inventory.instance.InventoryCheck ();
 			
 			// -1 is the new-game value for every inventory position field, meaning the item is
 			// held in no slot.

@@ -61,6 +61,7 @@ public class MenuTests : Play
 	public void OptionsTurnTheMusicOffForGoodAndResetClearsTheSave()
 	{
 		ES2.Save(true, "catacombssave.sav?tag=cat2AxeUsed");
+		ES2.Save(new System.Collections.Generic.List<string> { "axe" }, "catacombssave.sav?tag=gameInventory");
 		Run("title", "press Options", "press OptionsMusicOn", "press OptionsBack");
 		Assert.True(Saved("musicOn", false));
 		Assert.False(Globals.instance.optionsPressed);
@@ -70,6 +71,7 @@ public class MenuTests : Play
 		Do("press Options", "press OptionsReset", "press OptionsResetYes");
 		Assert.True(Saved("cat2AxeUsed", false));
 		Assert.True(Saved("cat12TombDoorDestroyed", false));
+		Assert.False(Shown("SelectAxe"));
 	}
 
 	[Fact]

@@ -42,6 +42,7 @@ public class StoryTests : Play
 		Assert.False(Globals.instance.cat12TombDoorDestroyed);
 		Assert.True(Saved("cat12TombDoorDestroyed", false));
 		Assert.Empty(ES2.LoadList<string>("catacombssave.sav?tag=gameInventory"));
+		Assert.False(Shown("SelectWheel"));
 	}
 
 	[Fact]
