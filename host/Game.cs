@@ -37,6 +37,9 @@ public static class Game
 		"Cat7PipeTrigger", "cat7AnchorSymolClose"
 	};
 
+	/// <summary>The title's menu scripts, besides StartGame and ContinueGame.</summary>
+	const string titleMenu = "^(Options|HowtoPlay|MoreGames|Moregames)";
+
 	static readonly Type[] scripts = typeof(Globals).Assembly.GetTypes()
 		.Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract).OrderBy(t => t.Name, StringComparer.Ordinal).ToArray();
 
@@ -175,7 +178,7 @@ public static class Game
 			{
 				yield return type;
 			}
-			else if (scene == "title" && Regex.IsMatch(name, "^(Options|HowtoPlay|MoreGames|Moregames)"))
+			else if (scene == "title" && Regex.IsMatch(name, titleMenu))
 			{
 				yield return type;
 			}
@@ -203,7 +206,7 @@ public static class Game
 	/// <summary>Scripts that no scene holds go into the scene "test", with the author's tests.</summary>
 	static bool Claimed(string name)
 	{
-		return storyScenes.Values.Any(names => names.Contains(name)) || Regex.IsMatch(name, @"^(Options|HowtoPlay|MoreGames|Moregames|AddItem|[Cc]at\d)");
+		return storyScenes.Values.Any(names => names.Contains(name)) || Regex.IsMatch(name, titleMenu) || Regex.IsMatch(name, @"^(AddItem|[Cc]at\d)");
 	}
 
 	static Type Type(string name)
