@@ -40,6 +40,29 @@ public static class Game
 	/// <summary>The title's menu scripts, besides StartGame and ContinueGame.</summary>
 	const string titleMenu = "^(Options|HowtoPlay|MoreGames|Moregames)";
 
+	/// <summary>Links that a scene holds and the name rules miss: script.field, then the object's
+	/// name. An object that no script makes is made under that name.</summary>
+	static readonly Dictionary<string, string> links = new Dictionary<string, string>
+	{
+		{ "Cat1Wood.woodGameObject", "woodGameObject" },
+		{ "Cat1Wood.woodTrigger", "Cat1Wood" },
+		{ "Cat1BackController.woodTrigger", "Cat1Wood" },
+		{ "Cat1BackController.skeletonTrigger", "Cat1Skeleton" },
+		{ "Cat2BackController.OreTrigger", "Cat2Ore" },
+		{ "Cat7_2BackController.SideHouseCloseNav7", "Cat7HouseSideCloseNav" },
+		{ "IntroArrow.arrowGameObject", "IntroArrow" },
+		{ "IntroArrow.arrowBGGameObject", "IntroArrowBGGameObject" },
+		{ "Cat16SewerNoteTrigger.paperSpriteObject", "Cat16NoteClose" },
+		{ "Cat17Lever1Trigger.ExitNavGameObject", "Cat17DoorExitNav" },
+		{ "Cat17Lever2Trigger.ExitNavGameObject", "Cat17DoorExitNav" },
+		{ "Cat17Lever3Trigger.ExitNavGameObject", "Cat17DoorExitNav" },
+		{ "HowtoPlay.hammericonGameObject", "HowtoPlayHammerIcon" },
+		{ "HowtoPlayBack.hammericonGameObject", "HowtoPlayHammerIcon" }
+	};
+
+	/// <summary>Objects that a scene holds hidden until a script shows them.</summary>
+	static readonly string[] hiddenAtLoad = { "Cat16NoteClose", "HowtoPlayHammerIcon", "TorchObject", "woodFire", "bannerFire" };
+
 	static readonly Type[] scripts = typeof(Globals).Assembly.GetTypes()
 		.Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract).OrderBy(t => t.Name, StringComparer.Ordinal).ToArray();
 
@@ -161,6 +184,10 @@ public static class Game
 			Make(type);
 		}
 		FillAll();
+		foreach (string name in hiddenAtLoad)
+		{
+			Engine.Find(name)?.SetActive(false);
+		}
 	}
 
 	/// <summary>The scripts of a scene, found by their names.</summary>
@@ -247,7 +274,7 @@ public static class Game
 				{
 					continue;
 				}
-				GameObject target = Named(field.Name, isObject);
+				GameObject target = links.TryGetValue(script.GetType().Name + "." + field.Name, out string link) ? Engine.Find(link) ?? MakeObject(link) : Named(field.Name, isObject);
 				field.SetValue(script, isObject ? target : Part(target, field.FieldType));
 			}
 		}

@@ -16,6 +16,8 @@ public class StartGame : MonoBehaviour
 		// Ignored during a transition and after the first press, so the fade starts once.
 		if (isPressed && !Back.instance.transition && !Globals.instance.titleStartPressed) {
 			Globals.instance.titleStartPressed = true;
+			// Cleared so that Home answers again in the game now starting.
+			Globals.instance.homePressed = false;
 			Inventory.instance.menuSound.Play ();
 			// The intro plays only until it has been seen once; IntroArrow clears both flags at its
 			// end.

@@ -178,6 +178,7 @@ namespace UnityEngine
 				GameObject gameObject = item as GameObject;
 				if (gameObject != null)
 				{
+					Print("destroyed " + gameObject.name);
 					gameObject.destroyed = true;
 					objects.Remove(gameObject);
 				}
@@ -423,7 +424,11 @@ namespace UnityEngine
 			(Type, string, int) key = (GetType(), methodName, arguments.Length);
 			if (!methods.TryGetValue(key, out MethodInfo method))
 			{
-				method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, arguments.Select(a => a.GetType()).ToArray(), null);
+				// As Unity's messages, a private method declared anywhere in the class chain answers.
+				for (Type type = GetType(); type != null && method == null; type = type.BaseType)
+				{
+					method = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, arguments.Select(a => a.GetType()).ToArray(), null);
+				}
 				methods[key] = method;
 			}
 			if (method == null)

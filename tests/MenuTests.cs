@@ -91,6 +91,15 @@ public class MenuTests : Play
 	}
 
 	[Fact]
+	public void HomeAnswersAgainAfterContinue()
+	{
+		Run("catacombs2", "press UIHome", "wait 2", "press ContinueGame", "wait 2");
+		Assert.Equal("catacombs2", Engine.sceneName);
+		Do("press UIHome", "wait 2");
+		Assert.Equal("title", Engine.sceneName);
+	}
+
+	[Fact]
 	public void MoreGamesOpensAndCloses()
 	{
 		Run("title", "press MoreGames");

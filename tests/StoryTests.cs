@@ -13,6 +13,16 @@ public class StoryTests : Play
 	}
 
 	[Fact]
+	public void ASecondQuickPressOnTheArrowTakesNoLine()
+	{
+		Run("title", "press StartGame", "wait 8", "press IntroArrow", "press IntroArrow");
+		Assert.Equal(2, Globals.instance.introPos);
+		Assert.Contains("IntroArrow is hidden", lines);
+		Do("wait 6", "press IntroArrow");
+		Assert.Equal(3, Globals.instance.introPos);
+	}
+
+	[Fact]
 	public void TheCorridorStoryPlaysOnTheWayFromRoom3ToRoom4()
 	{
 		ES2.Save(true, "catacombssave.sav?tag=cat3DoorUnlocked");
