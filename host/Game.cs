@@ -48,7 +48,15 @@ public static class Game
 		{ "Cat1Wood.woodTrigger", "Cat1Wood" },
 		{ "Cat1BackController.woodTrigger", "Cat1Wood" },
 		{ "Cat1BackController.skeletonTrigger", "Cat1Skeleton" },
+		{ "Cat1BackController.doorLeftPuzzleNav", "Cat1PuzzleCloseNav" },
+		{ "Cat1BackController.doorLeftChestNav", "Cat1PuzzleChestNav" },
+		{ "AddItemFruit.fruitGameObject", "AddItemFruit" },
+		{ "Cat1PuzzleTop.fruitGameObject", "AddItemFruit" },
+		{ "Cat1PuzzleMid.fruitGameObject", "AddItemFruit" },
+		{ "Cat1PuzzleBot.fruitGameObject", "AddItemFruit" },
 		{ "Cat2BackController.OreTrigger", "Cat2Ore" },
+		{ "Cat3BackController.griffonsNav", "Cat3GriffonNav" },
+		{ "Cat3BackController.griffonsTrigger", "Cat3GriffonTrigger" },
 		{ "Cat7_2BackController.SideHouseCloseNav7", "Cat7HouseSideCloseNav" },
 		{ "IntroArrow.arrowGameObject", "IntroArrow" },
 		{ "IntroArrow.arrowBGGameObject", "IntroArrowBGGameObject" },
@@ -61,7 +69,7 @@ public static class Game
 	};
 
 	/// <summary>Objects that a scene holds hidden until a script shows them.</summary>
-	static readonly string[] hiddenAtLoad = { "Cat16NoteClose", "HowtoPlayHammerIcon", "TorchObject", "woodFire", "bannerFire" };
+	static readonly string[] hiddenAtLoad = { "Cat16NoteClose", "Cat17DoorExitNav", "HowtoPlayHammerIcon", "TorchObject", "woodFire", "bannerFire" };
 
 	static readonly Type[] scripts = typeof(Globals).Assembly.GetTypes()
 		.Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract).OrderBy(t => t.Name, StringComparer.Ordinal).ToArray();

@@ -33,6 +33,15 @@ public abstract class Play : IDisposable
 		}
 	}
 
+	/// <summary>Steps a story on by that many lines, each once it is typed.</summary>
+	protected void Step(int times)
+	{
+		for (int i = 0; i < times; i++)
+		{
+			Do("wait 6", "press IntroArrow");
+		}
+	}
+
 	protected static bool Saved<T>(string tag, T value)
 	{
 		string path = "catacombssave.sav?tag=" + tag;

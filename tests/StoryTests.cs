@@ -4,14 +4,6 @@ using Xunit;
 
 public class StoryTests : Play
 {
-	void Step(int times)
-	{
-		for (int i = 0; i < times; i++)
-		{
-			Do("wait 6", "press IntroArrow");
-		}
-	}
-
 	[Fact]
 	public void ASecondQuickPressOnTheArrowTakesNoLine()
 	{
