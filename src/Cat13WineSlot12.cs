@@ -232,6 +232,7 @@ public class Cat13WineSlot12 : MonoBehaviour
 					ES2.Save(Globals.instance.cat13WineSlot12filled, "catacombssave.sav?tag=cat13WineSlot12filled");
 					bottleslot12GameObject.SetActive (false);
 				}
+				CheckIfUnlock ();
 			}
 		}
 	}
