@@ -129,7 +129,7 @@ public class Cat13WineSlot2 : MonoBehaviour {
                         ES2.Save (Globals.instance.cat13WineSlot2filled, "catacombssave.sav?tag=cat13WineSlot2filled");
                         bottleslot2GameObject.SetActive (true);
                     }
-                    // The pattern is checked only after placing a bottle, never after taking one
+                    // The pattern is checked after placing a bottle and after taking one
                     // back; it also runs when no branch matched.
                     CheckIfUnlock ();
                 }
@@ -198,6 +198,7 @@ public class Cat13WineSlot2 : MonoBehaviour {
                     ES2.Save (Globals.instance.cat13WineSlot2filled, "catacombssave.sav?tag=cat13WineSlot2filled");
                     bottleslot2GameObject.SetActive (false);
                 }
+                CheckIfUnlock ();
             }
         }
     }
