@@ -192,6 +192,7 @@ public class Cat13WineSlot3 : MonoBehaviour {
                     ES2.Save (Globals.instance.cat13WineSlot3filled, "catacombssave.sav?tag=cat13WineSlot3filled");
                     bottleslot3GameObject.SetActive (false);
                 }
+                CheckIfUnlock ();
             }
         }
     }
