@@ -263,6 +263,7 @@ public class Cat13WineSlot5 : MonoBehaviour
                     ES2.Save(Globals.instance.cat13WineSlot5filled, "catacombssave.sav?tag=cat13WineSlot5filled");
                     bottleslot5GameObject.SetActive(false);
                 }
+                CheckIfUnlock();
             }
         }
     }
