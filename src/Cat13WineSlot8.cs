@@ -154,7 +154,7 @@ public class Cat13WineSlot8 : MonoBehaviour
 						// slot stays empty.
 						bottleslot8GameObject.SetActive (true);
 					}
-					// The pattern is checked on every fill attempt, but not when a bottle is taken
+					// The pattern is checked on every fill attempt, and again when a bottle is taken
 					// out.
 					CheckIfUnlock ();
 				} 
@@ -234,13 +234,14 @@ public class Cat13WineSlot8 : MonoBehaviour
 					ES2.Save (Globals.instance.cat13WineSlot8filled, "catacombssave.sav?tag=cat13WineSlot8filled");
 					bottleslot8GameObject.SetActive (false);
 				}
+				CheckIfUnlock ();
 			}
 		}
 	}
 
 	/// <summary>
 	/// Every slot must match the pattern, and the vase in room 14 must be filled too. Slot 8 itself
-	/// must be empty, so this check passes only if the pattern was already complete without this
+	/// must be empty, so this check can pass only when it runs after a bottle is taken out of this
 	/// slot.
 	/// </summary>
 	void CheckIfUnlock ()
