@@ -217,6 +217,7 @@ public class Cat13WineSlot9 : MonoBehaviour
 					ES2.Save (Globals.instance.cat13WineSlot9filled, "catacombssave.sav?tag=cat13WineSlot9filled");
 					bottleslot9GameObject.SetActive (false);
 				}
+				CheckIfUnlock ();
 			}
 		}
 	}
