@@ -73,6 +73,6 @@ public class Cat8BookshelfTrigger : MonoBehaviour {
 		Back.instance.sceneBack = 3;
 		Cat8BackController.instance.GoBack ();
 		// Sets sceneBack to 3 before GoBack, so the return leads out of the bookshelf view.
-		DresserAnimation.SetBool ("clockopening", true);
+		DresserAnimation.SetBool ("dresseropening", true);
 	}
 }
