@@ -20,7 +20,9 @@ public class TestiTween : MonoBehaviour
 				"easeType", 
 				iTween.EaseType.easeInOutSine, 
 				"oncomplete", 
-				"MoveSphere"));
+				"MoveSphere", 
+				"oncompletetarget", 
+				gameObject));
 	}
 
 	void Update ()

@@ -1,6 +1,6 @@
 // Stand-in for iTween, the tweening library that moves and turns the game's objects: MoveTo along
-// a path of points and RotateTo, each over its "time" with its "easeType", sending "oncomplete" to
-// the moved object at the end.
+// a path of points and RotateTo, each over its "time" with its "easeType", sending "oncomplete" at
+// the end to "oncompletetarget", or else to the moved object.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,6 +22,7 @@ public class iTween : MonoBehaviour
 	float time, elapsed;
 	EaseType easeType;
 	string oncomplete;
+	GameObject oncompletetarget;
 
 	public static Hashtable Hash(params object[] args)
 	{
@@ -59,6 +60,7 @@ public class iTween : MonoBehaviour
 		tween.time = args.ContainsKey("time") ? Convert.ToSingle(args["time"]) : 1f;
 		tween.easeType = args.ContainsKey("easeType") ? (EaseType)args["easeType"] : EaseType.easeInOutSine;
 		tween.oncomplete = args["oncomplete"] as string;
+		tween.oncompletetarget = args["oncompletetarget"] as GameObject ?? target;
 		return tween;
 	}
 
@@ -82,7 +84,7 @@ public class iTween : MonoBehaviour
 			Destroy(this);
 			if (oncomplete != null)
 			{
-				gameObject.SendMessage(oncomplete);
+				oncompletetarget.SendMessage(oncomplete);
 			}
 		}
 	}
