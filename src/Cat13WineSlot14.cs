@@ -239,6 +239,7 @@ public class Cat13WineSlot14 : MonoBehaviour {
 
 					bottleslot14GameObject.SetActive(false);
 				}
+				CheckIfUnlock();
 			}
 			
 		}

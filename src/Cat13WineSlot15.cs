@@ -167,7 +167,7 @@ public class Cat13WineSlot15 : MonoBehaviour
 						bottleslot15GameObject.SetActive(true);
 					}
 
-					// Checked only after placing; taking a bottle out never checks, since the
+					// Checked after placing and again after taking a bottle out, since the
 					// pattern needs this slot empty.
 					CheckIfUnlock();
 				}
@@ -264,6 +264,7 @@ public class Cat13WineSlot15 : MonoBehaviour
 					ES2.Save(Globals.instance.cat13WineSlot15filled, "catacombssave.sav?tag=cat13WineSlot15filled");
 					bottleslot15GameObject.SetActive(false);
 				}
+				CheckIfUnlock();
 			}
 		}
 	}
