@@ -52,6 +52,20 @@ public class LateRoomTests : Play
 	}
 
 	[Fact]
+	public void TakingTheBottleOutOfSlot12AsTheLastMoveOpensTheRack()
+	{
+		ES2.Save(true, "catacombssave.sav?tag=cat14VaseFilled");
+		foreach (int slot in new[] { 1, 4, 6, 10, 11, 13, 16 })
+		{
+			ES2.Save(true, "catacombssave.sav?tag=cat13WineSlot" + slot + "filled");
+		}
+		Run("catacombs13", "click Cat13WineNav", "click Cat13WineSlot12");
+		Assert.True(Saved("cat13WineSlot12filled", false));
+		Assert.True(Saved("cat13WineRackUnlocked", true));
+		Assert.Contains("animator wineRackGameObject winerackmoving = true", lines);
+	}
+
+	[Fact]
 	public void TheLeverFitsTheMechanismAndPullingItOpensTheWayToRoom15()
 	{
 		ES2.Save(new List<string> { "lever" }, "catacombssave.sav?tag=gameInventory");
