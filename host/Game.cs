@@ -69,7 +69,7 @@ public static class Game
 	};
 
 	/// <summary>Objects that a scene holds hidden until a script shows them.</summary>
-	static readonly string[] hiddenAtLoad = { "Cat16NoteClose", "Cat17DoorExitNav", "HowtoPlayHammerIcon", "TorchObject", "woodFire", "bannerFire" };
+	static readonly string[] hiddenAtLoad = { "Cat10PipeTrigger", "Cat16NoteClose", "Cat17DoorExitNav", "HowtoPlayHammerIcon", "TorchObject", "woodFire", "bannerFire" };
 
 	static readonly Type[] scripts = typeof(Globals).Assembly.GetTypes()
 		.Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract).OrderBy(t => t.Name, StringComparer.Ordinal).ToArray();

@@ -28,6 +28,7 @@ public class Cat10CacheNav : MonoBehaviour
 				PathObject.SendMessage ("Play");
 				Back.instance.scene = 5;
 				playedOnce = true;
+				Cat10BackController.instance.PipeTrigger.SetActive (true);
 				Cat10BackController.instance.CacheNav5.SetActive (false);
 				Cat10BackController.instance.CacheTrigger.SetActive (true);
 			} 
@@ -36,8 +37,6 @@ public class Cat10CacheNav : MonoBehaviour
 				PathObject.SendMessage ("Reverse");
 				PathObject.SendMessage ("Play");
 				Back.instance.scene = 5;
-				// Only the replay branch enables PipeTrigger; the first visit turns on
-				// CacheTrigger alone.
 				Cat10BackController.instance.PipeTrigger.SetActive (true);
 				Cat10BackController.instance.CacheNav5.SetActive (false);
 				Cat10BackController.instance.CacheTrigger.SetActive (true);

@@ -77,4 +77,12 @@ public class MiddleRoomTests : Play
 		Assert.True(Saved("maskRemove", true));
 		Assert.False(Shown("maskGameObject"));
 	}
+
+	[Fact]
+	public void ThePipeBehindTheClothSheetCanBeReachedOnTheFirstVisitToTheCache()
+	{
+		Run("catacombs10", "click Cat10GapViewNav", "wait 3", "click Cat10CacheNav", "wait 3", "click Cat10PipeTrigger");
+		Assert.True(Saved("clothsheetRemove", true));
+		Assert.Equal(new List<string> { "clothsheet" }, Inventory.instance.gameInventory);
+	}
 }
